@@ -24,7 +24,7 @@ namespace NotebookUI
             InitializeComponent();
         }
 
-        private void DoneButon_Click(object sender, RoutedEventArgs e)
+        private void DoneButton_Click(object sender, RoutedEventArgs e)
         {
             this.Hide();
         }
@@ -107,7 +107,7 @@ namespace NotebookUI
             this.AllTabs.SelectedIndex = 0;
             this.InsertButton.IsEnabled = false;
             this.InsertButton.Content = GetTranslatedString("Insert");
-            this.DoneButon.Content = GetTranslatedString("Done");
+            this.DoneButton.Content = GetTranslatedString("Done");
             this.Title = GetTranslatedString("Insert Symbols");
         }
 
