@@ -12,8 +12,7 @@ namespace NotebookUI
         public static string GetTranslatedString(string input)
         {
             LocalizerWrapper localizerWrapper = new LocalizerWrapper();
-            string translatedString = localizerWrapper.GetTranslatedString(input);
-            return translatedString;
+            return localizerWrapper.GetTranslatedString(input);
         }
     }
 }
